@@ -33,6 +33,7 @@ namespace SelviTix
         {
             _currentPage++;
             if (_currentPage >= _pageCount) _currentPage = _pageCount;
+            if (_currentPage <= 0) _currentPage = 1;
             return _currentPage;
         }
 

@@ -34,6 +34,8 @@ public class PagingUtilTests
         Assert.Equal(3, PagingUtil.GetNextPage());
         PagingUtil._currentPage = 1;
         Assert.Equal(1, PagingUtil.GetPreviousPage());
+        PagingUtil.TotalNumber(0);
+        Assert.Equal(1, PagingUtil.GetNextPage());
     }
 }
 
