@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using System.Runtime.Serialization.Formatters;
-
 namespace SelviTix
 {
     /// <summary>
